@@ -969,7 +969,6 @@ namespace TeleForm
             // señales
             // 
             this.señales.DataSource = typeof(Señal);
-            this.señales.Sort = "DateTime ASC";
             this.señales.AddingNew += new System.ComponentModel.AddingNewEventHandler(this.bsSeñales_AddingNew);
             this.señales.CurrentChanged += new System.EventHandler(this.bsSeñales_CurrentChanged);
             this.señales.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.bsSeñales_ListChanged);

@@ -121,6 +121,7 @@ namespace TeleForm
             {
                 if (frmLoguear.User != null)
                 {
+                    user = frmLoguear.User;
                     LoadUser();
                     chats.Clear();
                     CargarChats();
@@ -200,7 +201,7 @@ namespace TeleForm
                             TLAbsMessages messages = null;
                             if (chat is TLChat)
                             {
-                                messages = await telegramClient.GetHistoryAsync(new TLInputPeerChat() { ChatId = chat_id }, 0, -1, 0, 5, 0, 0);
+                                messages = await telegramClient.GetHistoryAsync(new TLInputPeerChat() { ChatId = chat_id }, 0, -1, 0, receptor_mensajes, 0, 0);
                                 TLMessages slice = messages as TLMessages;
                                 foreach (var mess in slice.Messages)
                                 {
@@ -223,7 +224,7 @@ namespace TeleForm
                                 long? hash = GetChannelAccessHash(chat);
                                 if (hash != null)
                                 {
-                                    messages = await telegramClient.GetHistoryAsync(new TLInputPeerChannel() { ChannelId = chat_id, AccessHash = (long)hash }, 0, -1, 0, 5, 0, 0);
+                                    messages = await telegramClient.GetHistoryAsync(new TLInputPeerChannel() { ChannelId = chat_id, AccessHash = (long)hash }, 0, -1, 0, receptor_mensajes, 0, 0);
                                     TLChannelMessages channelMessages = messages as TLChannelMessages;
                                     foreach (var mess in channelMessages.Messages)
                                     {
@@ -549,21 +550,18 @@ namespace TeleForm
                             
                             // Verificar si la vela corresponde a una que no tiene martingale. Ejem: 19:54 y 19:56 no tienen.
                             
-                            ModificarEstadoSeñal(signal, TeleForm.Estado.Reinviertiendo, saldo_actual);
+                            ModificarEstadoSeñal(signal, martinGale == 0 ? TeleForm.Estado.Perdedor : TeleForm.Estado.Reinviertiendo, saldo_actual);
                           
                             break;
                         }
                         else if (signal.Estado == TeleForm.Estado.Reinviertiendo)
                         {
+                            // Aún queda martingale, se incrementa el contador.
+                            martinGaleAc++;
                             if (martinGaleAc >= martinGale)
                             {
                                 // No se puede seguir reinviertiendo. Entonces acá no tiene mas martigale y se marca como perdedora. Si el martin gale es 0 entonces pasa de ejecutando a perdedor.
                                 ModificarEstadoSeñal(signal, TeleForm.Estado.Perdedor, saldo_actual);
-                            }
-                            else
-                            {
-                                // Aún queda martingale, se incrementa el contador.
-                                martinGaleAc++;
                             }
                             break;
                         }
@@ -742,18 +740,19 @@ namespace TeleForm
                     if (lista_señales.Count > 0)
                     {
 
+                        Finalizo(false);
+
+                        lblSeñales.Text = "Señales no cargadas: 0";
+                        señales_guardadas = 0;
+
                         // GUI - Cargando las señales...
-                        dgvSeñales.Rows.Clear();
+                        señales.Clear();
                         foreach (string signal in lista_señales)
                         {
                             CargarSeñal(new Señal(signal, true), true);
 
                         }
                         CambiarEstado("Iniciando...");
-                        Finalizo(false);
-
-                        lblSeñales.Text = "Señales no cargadas: 0";
-                        señales_guardadas = 0;
 
                         pcAutoTrade.Start();
                         pcAutoTrade.BeginErrorReadLine();
