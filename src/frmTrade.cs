@@ -923,6 +923,7 @@ namespace TeleForm
             {
                 if (!pcAutoTrade.HasExited)
                 {
+                    pcAutoTrade.EnableRaisingEvents = false; // En Mono, Exited llegaría al formulario ya cerrado y fallaría.
                     TerminarProceso(false);
                 }
 

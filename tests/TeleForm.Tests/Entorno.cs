@@ -1,0 +1,120 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using TLSharp.Core;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TeleForm.Tests
+{
+    /// <summary>
+    /// Cada prueba corre en una carpeta propia con lo que tiene la carpeta de TeleForm.exe, y en un hilo STA
+    /// propio que crea y bombea sus formularios.
+    /// </summary>
+    static class Entorno
+    {
+        public const string Telefono = "+5491155550000";
+
+        public static void Correr(Action prueba, bool conSesion = true)
+        {
+            string origen = AppDomain.CurrentDomain.BaseDirectory;
+            string carpeta = Path.Combine(Path.GetTempPath(), "teleform-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            foreach (string archivo in Directory.GetFiles(origen, "autotrade.exe*").Concat(Directory.GetFiles(origen, "ConfiguradorAutotrade*")).Concat(new[] { Path.Combine(origen, "vars.dat") }))
+                File.Copy(archivo, Path.Combine(carpeta, Path.GetFileName(archivo)));
+            foreach (string archivo in Directory.GetFiles(Path.Combine(origen, "telegram"), "*", SearchOption.AllDirectories))
+            {
+                string destino = Path.Combine(carpeta, archivo.Substring(origen.Length).TrimStart('/'));
+                Directory.CreateDirectory(Path.GetDirectoryName(destino));
+                File.Copy(archivo, destino);
+            }
+
+            string anterior = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = carpeta;
+            Exception error = null;
+            Thread hilo = new Thread(() =>
+            {
+                try
+                {
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    if (conSesion)
+                        IniciarSesion();
+                    prueba();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        form.Close();
+                    foreach (Process proceso in Process.GetProcessesByName("autotrade"))
+                        proceso.Kill();
+                }
+            });
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+            hilo.Join();
+            Environment.CurrentDirectory = anterior;
+            Directory.Delete(carpeta, true);
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        static void IniciarSesion()
+        {
+            TelegramClient cliente = new TelegramClient(0, "");
+            cliente.ConnectAsync().Wait();
+            string hash = cliente.SendCodeRequestAsync(Telefono).Result;
+            cliente.MakeAuthAsync(Telefono, hash, File.ReadAllText("telegram/codigo.txt")).Wait();
+        }
+
+        public static frmTrade Abrir()
+        {
+            frmTrade form = new frmTrade();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static bool Esperar(Func<bool> condicion, double segundos)
+        {
+            DateTime limite = DateTime.Now.AddSeconds(segundos);
+            while (!condicion() && DateTime.Now < limite)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condicion();
+        }
+
+        public static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
+        }
+
+        public static void Llamar(object objeto, string metodo, params object[] argumentos)
+        {
+            objeto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, argumentos);
+        }
+
+        public static string[] Historial(frmTrade form)
+        {
+            return Campo<ListBox>(form, "lbHistorial").Items.Cast<string>().ToArray();
+        }
+
+        /// <summary>
+        /// Línea de señal (la de trade.txt) para la hora dada, sin segundos.
+        /// </summary>
+        public static string Linea(DateTime hora, string monedas = "EURUSD", Vela vela = Vela.M5, Accion accion = Accion.CALL)
+        {
+            return new Señal(new DateTime(hora.Year, hora.Month, hora.Day, hora.Hour, hora.Minute, 0), monedas, vela, accion, Estado.Ninguno, 0).GetFileString();
+        }
+    }
+}
