@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -13,12 +14,27 @@ using TLSharp.Core;
 namespace TeleForm.Tests
 {
     /// <summary>
-    /// Cada prueba corre en una carpeta propia con lo que tiene la carpeta de TeleForm.exe, y en un hilo STA
-    /// propio que crea y bombea sus formularios.
+    /// Cada prueba corre en una carpeta propia con lo que tiene la carpeta de TeleForm.exe. Todas crean y bombean sus
+    /// formularios en un mismo hilo STA: el contexto de sincronización de Windows Forms en Mono es uno solo, del primer hilo.
     /// </summary>
     static class Entorno
     {
         public const string Telefono = "+5491155550000";
+
+        static readonly BlockingCollection<Action> pruebas = new BlockingCollection<Action>();
+
+        static Entorno()
+        {
+            Thread hilo = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action prueba in pruebas.GetConsumingEnumerable())
+                    prueba();
+            });
+            hilo.IsBackground = true;
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+        }
 
         public static void Correr(Action prueba, bool conSesion = true)
         {
@@ -37,11 +53,11 @@ namespace TeleForm.Tests
             string anterior = Environment.CurrentDirectory;
             Environment.CurrentDirectory = carpeta;
             Exception error = null;
-            Thread hilo = new Thread(() =>
+            ManualResetEventSlim terminada = new ManualResetEventSlim();
+            pruebas.Add(() =>
             {
                 try
                 {
-                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     if (conSesion)
                         IniciarSesion();
                     prueba();
@@ -53,14 +69,17 @@ namespace TeleForm.Tests
                 finally
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
                         form.Close();
+                        if (form is frmTrade)
+                            form.GetType().GetField("telegramClient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, null); // Su receptor sigue en el hilo: sin cliente ya no lee nada.
+                    }
                     foreach (Process proceso in Process.GetProcessesByName("autotrade"))
                         proceso.Kill();
+                    terminada.Set();
                 }
             });
-            hilo.SetApartmentState(ApartmentState.STA);
-            hilo.Start();
-            hilo.Join();
+            terminada.Wait();
             Environment.CurrentDirectory = anterior;
             Directory.Delete(carpeta, true);
             if (error != null)
