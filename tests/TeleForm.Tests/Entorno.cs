@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -22,6 +23,7 @@ namespace TeleForm.Tests
         public const string Telefono = "+5491155550000";
 
         static readonly BlockingCollection<Action> pruebas = new BlockingCollection<Action>();
+        static readonly List<frmTrade> abiertos = new List<frmTrade>();
 
         static Entorno()
         {
@@ -68,12 +70,12 @@ namespace TeleForm.Tests
                 }
                 finally
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (frmTrade form in abiertos)
                     {
                         form.Close();
-                        if (form is frmTrade)
-                            form.GetType().GetField("telegramClient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, null); // Su receptor sigue en el hilo: sin cliente ya no lee nada.
+                        form.GetType().GetField("telegramClient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, null); // Su receptor sigue en el hilo: sin cliente ya no lee nada.
                     }
+                    abiertos.Clear();
                     foreach (Process proceso in Process.GetProcessesByName("autotrade"))
                         proceso.Kill();
                     terminada.Set();
@@ -94,9 +96,11 @@ namespace TeleForm.Tests
             cliente.MakeAuthAsync(Telefono, hash, File.ReadAllText("telegram/codigo.txt")).Wait();
         }
 
-        public static frmTrade Abrir()
+        public static frmTrade Abrir(Action<frmTrade> antesDeMostrar = null)
         {
             frmTrade form = new frmTrade();
+            abiertos.Add(form);
+            antesDeMostrar?.Invoke(form);
             form.Show();
             Application.DoEvents();
             return form;

@@ -20,12 +20,13 @@ namespace TeleForm.Tests
             {
                 DateTime hora = DateTime.Now.AddMinutes(2);
                 File.WriteAllText("trade.txt", Linea(hora) + Environment.NewLine);
-                frmTrade form = new frmTrade();
-                BindingSource señales = Campo<BindingSource>(form, "señales");
-                ListBox consola = Campo<ListBox>(form, "lbErrorDataConsole");
                 List<Estado> estados = new List<Estado>();
-                señales.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) estados.Add(((Señal)señales[e.NewIndex]).Estado); };
-                form.Show();
+                frmTrade form = Abrir(f =>
+                {
+                    BindingSource lista = Campo<BindingSource>(f, "señales");
+                    lista.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) estados.Add(((Señal)lista[e.NewIndex]).Estado); };
+                });
+                ListBox consola = Campo<ListBox>(form, "lbErrorDataConsole");
 
                 Assert.True(Esperar(() => estados.Contains(Estado.Esperando), 20));
                 Assert.Equal("Saldo (en cuenta): 1000 USD", Campo<Label>(form, "lblSaldo").Text);
