@@ -1,6 +1,6 @@
 // Sustituto de autotrade.exe, el bot que opera en la corredora las señales de trade.txt con la configuración de
 // vars.dat. Aquí no hay corredora: escribe en stderr las líneas del bot que lee frmTrade y sortea el resultado de
-// cada orden. Tras la sesión espera en stdin hasta que frmTrade lo termina.
+// cada orden, que da a la hora de la señal. Tras la sesión espera en stdin hasta que frmTrade lo termina.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -52,6 +52,8 @@ foreach (var s in señales)
     Thread.Sleep(apertura - DateTime.Now);
     Log("| ---> Abrindo entradas: Servidor: " + apertura.ToString("HH:mm:ss", inv) + " | " + s.monedas + " " + s.vela + " " + s.accion + " " + s.hora.ToString("HH:mm:ss/dd-MM-yyyy", inv));
 
+    while (DateTime.Now < s.hora) // La orden cierra, y da su resultado, a la hora de la señal.
+        Thread.Sleep(100);
     double valor = entrada;
     for (int orden = 0; orden <= martingale; orden++, valor *= 2) // Cada LOSS se repite al doble mientras quede martingale.
     {
