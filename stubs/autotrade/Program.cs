@@ -1,6 +1,6 @@
 // Sustituto de autotrade.exe, el bot que opera en la corredora las señales de trade.txt con la configuración de
 // vars.dat. Aquí no hay corredora: escribe en stderr las líneas del bot que lee frmTrade y sortea el resultado de
-// cada orden, que da a la hora de la señal. Tras la sesión espera en stdin hasta que frmTrade lo termina.
+// cada orden. Tras la sesión espera en stdin hasta que frmTrade lo termina.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
