@@ -186,9 +186,9 @@ namespace TeleForm
                 Debug.WriteLine("Cliente autorizado: "+ telegramClient.IsUserAuthorized().ToString());
                 if (telegramClient.IsUserAuthorized())
                 {
-                    var dialogs = (TLDialogs)await telegramClient.GetUserDialogsAsync();
+                    var dialogs = await telegramClient.GetUserDialogsAsync();
                     
-                    chats = dialogs.Chats.ToList();
+                    chats = (dialogs is TLDialogsSlice ? (dialogs as TLDialogsSlice).Chats : (dialogs as TLDialogs).Chats).ToList(); // Con muchos chats llega una parte.
 
                     TLChannel channel = new TLChannel();
 
@@ -202,8 +202,8 @@ namespace TeleForm
                             if (chat is TLChat)
                             {
                                 messages = await telegramClient.GetHistoryAsync(new TLInputPeerChat() { ChatId = chat_id }, 0, -1, 0, receptor_mensajes, 0, 0);
-                                TLMessages slice = messages as TLMessages;
-                                foreach (var mess in slice.Messages)
+                                var slice = messages is TLMessagesSlice ? (messages as TLMessagesSlice).Messages : (messages as TLMessages).Messages; // Con historial más largo llega una parte.
+                                foreach (var mess in slice)
                                 {
                                     if (mess is TLMessage)
                                     {
@@ -283,6 +283,9 @@ namespace TeleForm
                     }
                     
                 }
+                foreach (string title in cbLectorDe.Items.Cast<string>().ToList()) // Se borran los chats que ya no están.
+                    if (!ExisteChatConEseNombre(title))
+                        cbLectorDe.Items.Remove(title);
 
                 if (cbLectorDe.SelectedItem == null)
                 {
@@ -823,8 +826,7 @@ namespace TeleForm
             try
             {
                 btnConfiguracion.Enabled = false;
-                pcConfigAutotrade.Start();
-                pcConfigAutotrade.WaitForExit();
+                pcConfigAutotrade.Start(); // pcConfigAutotrade_Exited habilita el botón al salir.
             
             }
             catch (InvalidOperationException e)

@@ -71,11 +71,21 @@ namespace TeleSharp.TL.Messages
         public List<TLAbsChat> Chats { get; set; }
     }
 
+    public class TLDialogsSlice : TLAbsDialogs
+    {
+        public List<TLAbsChat> Chats { get; set; }
+    }
+
     public abstract class TLAbsMessages
     {
     }
 
     public class TLMessages : TLAbsMessages
+    {
+        public List<TLAbsMessage> Messages { get; set; }
+    }
+
+    public class TLMessagesSlice : TLAbsMessages
     {
         public List<TLAbsMessage> Messages { get; set; }
     }

@@ -45,6 +45,7 @@ namespace TLSharp.Core
     public class TelegramClient
     {
         const string carpeta = "telegram";
+        const int limiteDialogos = 100; // Los chats que pide GetUserDialogsAsync.
         static readonly Dictionary<string, int> ids = new Dictionary<string, int>(); // Cada chat conserva su id mientras corre el programa.
         static readonly Random random = new Random();
 
@@ -103,6 +104,8 @@ namespace TLSharp.Core
                 chats.Add(new TLChat { Id = Id(archivo), Title = Path.GetFileNameWithoutExtension(archivo) });
             foreach (string archivo in Archivos("canales"))
                 chats.Add(new TLChannel { Id = Id(archivo), Title = Path.GetFileNameWithoutExtension(archivo), AccessHash = Id(archivo) });
+            if (chats.Count > limiteDialogos) // Como Telegram: con más chats que los pedidos, responde una parte.
+                return Task.FromResult<TLAbsDialogs>(new TLDialogsSlice { Chats = chats.Take(limiteDialogos).ToList() });
             return Task.FromResult<TLAbsDialogs>(new TLDialogs { Chats = chats });
         }
 
@@ -118,10 +121,12 @@ namespace TLSharp.Core
             if (archivo == null)
                 throw new InvalidOperationException("PEER_ID_INVALID: el chat " + id + " no existe.");
 
-            List<TLAbsMessage> mensajes = File.ReadAllLines(archivo).Where(m => m.Trim() != string.Empty).Reverse().Take(limit)
-                .Select(m => (TLAbsMessage)new TLMessage { Message = m }).ToList();
+            string[] historial = File.ReadAllLines(archivo).Where(m => m.Trim() != string.Empty).ToArray();
+            List<TLAbsMessage> mensajes = historial.Reverse().Take(limit).Select(m => (TLAbsMessage)new TLMessage { Message = m }).ToList();
             if (canal != null)
                 return Task.FromResult<TLAbsMessages>(new TLChannelMessages { Messages = mensajes });
+            if (historial.Length > limit) // Un grupo con más mensajes que los pedidos responde una parte.
+                return Task.FromResult<TLAbsMessages>(new TLMessagesSlice { Messages = mensajes });
             return Task.FromResult<TLAbsMessages>(new TLMessages { Messages = mensajes });
         }
 

@@ -171,6 +171,7 @@ namespace TeleForm.Tests
                 Button configurar = Campo<Button>(form, "btnConfiguracion");
 
                 configurar.PerformClick();
+                Assert.False(Campo<Process>(form, "pcConfigAutotrade").HasExited); // La ventana no espera al editor.
 
                 Assert.True(Esperar(() => configurar.Enabled, 20));
                 Assert.NotEqual(escrito, File.GetLastWriteTime("vars.dat"));

@@ -123,5 +123,23 @@ namespace TeleForm.Tests
                 Assert.Equal("Señales no cargadas: 2", Campo<Label>(form, "lblSeñales").Text);
             });
         }
+
+        [Fact]
+        public void Receptor_LeeLasRespuestasEnPartesDeMuchosChatsYDeUnGrupoLargo()
+        {
+            Correr(() =>
+            {
+                string señal = Linea(DateTime.Now.AddMinutes(10));
+                File.WriteAllLines("telegram/grupos/Grupo de señales.txt", Enumerable.Repeat("Buenas tardes", 15).Concat(new[] { señal }));
+                for (int i = 0; i <= 100; i++)
+                    File.WriteAllText("telegram/grupos/Grupo z" + i.ToString("000") + ".txt", "Hola");
+
+                frmTrade form = Abrir(); // Escucha el primero, "Grupo de señales".
+                Llamar(form, "IniciarMensajesAsync");
+
+                Assert.Equal(100, Campo<ComboBox>(form, "cbLectorDe").Items.Count);
+                Assert.Equal(new[] { señal }, File.ReadAllLines("trade.txt"));
+            });
+        }
     }
 }
