@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 
@@ -30,13 +29,6 @@ namespace TeleForm
         Perdedor,
         Expirado,
         Error
-    }
-
-    public class EnumDescriptionConverter<T> : EnumConverter
-    {
-        public EnumDescriptionConverter() : base(typeof(T))
-        {
-        }
     }
 
     /// <summary>

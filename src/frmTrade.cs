@@ -80,7 +80,7 @@ namespace TeleForm
             telegramClient = new TelegramClient(apiId, apiHash); // Creates client instance
             user = telegramClient.Session.TLUser; // Sets the user instance.
 
-            DateTime fromOADate = new DateTime((long)telegramClient.Session.SessionExpires);
+            DateTime fromOADate = new DateTime(telegramClient.Session.SessionExpires);
 
             Debug.WriteLine("Expira:" + fromOADate.Date.ToString() + " a las: " + fromOADate.TimeOfDay.ToString());
             if (telegramClient.IsUserAuthorized())
@@ -190,14 +190,11 @@ namespace TeleForm
                     
                     chats = (dialogs is TLDialogsSlice ? (dialogs as TLDialogsSlice).Chats : (dialogs as TLDialogs).Chats).ToList(); // Con muchos chats llega una parte.
 
-                    TLChannel channel = new TLChannel();
-
                     if (chat != null)
                     {
                         int chat_id = GetChatID(chat);
                         if (chat_id != -1)
                         {
-                            int offsetDateTime = Convert.ToInt32(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1)).TotalSeconds);
                             TLAbsMessages messages = null;
                             if (chat is TLChat)
                             {
@@ -389,8 +386,6 @@ namespace TeleForm
             {
                 string[] variables = e.Data.Split(' ');
                 string[] exp_values = variables[3].Split('-');
-                
-                EnumDescriptionConverter<Vela> test = new EnumDescriptionConverter<Vela>();
 
                 Señal.Vela_config = (Vela)Enum.Parse(typeof(Vela), "M"+exp_values[0]);
 
@@ -439,9 +434,8 @@ namespace TeleForm
             if (e.Data.Contains("Trabalhar em OTC:"))
             {
                 string[] variables = e.Data.Split(' ');
-                bool test = variables[5].Contains("SIM");
-                otc = test;
-                cbOTC.Checked = test;
+                otc = variables[5].Contains("SIM");
+                cbOTC.Checked = otc;
                 cbOTC.Text = "OTC: ";
             }
 
@@ -839,7 +833,6 @@ namespace TeleForm
         private bool ProcesoActivo()
         {
 
-            Process[] procesos = Process.GetProcesses();
             Process[] procesosByName = Process.GetProcessesByName("autotrade");
 
 
