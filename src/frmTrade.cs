@@ -80,9 +80,9 @@ namespace TeleForm
             telegramClient = new TelegramClient(apiId, apiHash); // Creates client instance
             user = telegramClient.Session.TLUser; // Sets the user instance.
 
-            DateTime fromOADate = new DateTime(telegramClient.Session.SessionExpires);
+            DateTime expiracion = new DateTime(telegramClient.Session.SessionExpires);
 
-            Debug.WriteLine("Expira:" + fromOADate.Date.ToString() + " a las: " + fromOADate.TimeOfDay.ToString());
+            Debug.WriteLine("Expira:" + expiracion.Date.ToString() + " a las: " + expiracion.TimeOfDay.ToString());
             if (telegramClient.IsUserAuthorized())
             {                
                 ConectarCliente();
